@@ -54,12 +54,11 @@ namespace LannoNix.MySQLDAL
         /// </summary>
         public AdminInfo GetAdminInfobyUsername(string adminUserName)
         {
-            DataTable dt = SqlHelper.Query("SELECT * FROM adminuser WHERE username = @username", new MySqlParameter("@username", adminUserName)).Tables[0];
-            if (dt.Rows.Count == 0)
+            DataRow row = SqlHelper.QueryRow("SELECT * FROM adminuser WHERE username = @username", new MySqlParameter("@username", adminUserName));
+            if (row == null)
             {
                 return null;
             }
-            DataRow row = dt.Rows[0];
             AdminInfo admininfo = new AdminInfo();
             admininfo.Adminid = (int)row["adminid"];
             admininfo.Username = (string)row["username"];

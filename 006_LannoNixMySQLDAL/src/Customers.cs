@@ -32,9 +32,9 @@ namespace LannoNix.MySQLDAL
         /// </summary>
         public double GetGoodsPointbyMoney(double money2)
         {
-            DataTable dt = SqlHelper.Query("SELECT point FROM goodspoint WHERE beginmoney <= @money AND endmoney > @money",
-                new MySqlParameter("@money", money2)).Tables[0];
-            return dt.Rows.Count > 0 ? (double)dt.Rows[0][0] : 0;
+            DataRow row = SqlHelper.QueryRow("SELECT point FROM goodspoint WHERE beginmoney <= @money AND endmoney > @money",
+                new MySqlParameter("@money", money2));
+            return row == null ? 0 : (double)row[0];
         }
 
         /// <summary>
@@ -93,7 +93,7 @@ namespace LannoNix.MySQLDAL
             {
                 sql += " AND pointid <> @pointid";
             }
-            return Convert.ToInt32(SqlHelper.Query(sql, new MySqlParameter("@minmoney", minmoney), new MySqlParameter("@pointid", pointid)).Tables[0].Rows[0][0]);
+            return Convert.ToInt32(SqlHelper.QueryRow(sql, new MySqlParameter("@minmoney", minmoney), new MySqlParameter("@pointid", pointid))[0]);
         }
 
         /// <summary>
@@ -128,12 +128,11 @@ namespace LannoNix.MySQLDAL
         /// </summary>
         public CustomerInfo GetCustomersInfobyId(int customerid)
         {
-            DataTable dt = SqlHelper.Query("SELECT * FROM customers WHERE customerid = @customerid", new MySqlParameter("@customerid", customerid)).Tables[0];
-            if (dt.Rows.Count == 0)
+            DataRow row = SqlHelper.QueryRow("SELECT * FROM customers WHERE customerid = @customerid", new MySqlParameter("@customerid", customerid));
+            if (row == null)
             {
                 return null;
             }
-            DataRow row = dt.Rows[0];
             CustomerInfo customerinfo = new CustomerInfo();
             customerinfo.Customerid = (int)row["customerid"];
             customerinfo.Contactname = row["contactname"] as string;

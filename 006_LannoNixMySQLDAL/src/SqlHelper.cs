@@ -41,5 +41,14 @@ namespace LannoNix.MySQLDAL
             new MySqlDataAdapter(cmd).Fill(ds);
             return ds;
         }
+
+        /// <summary>
+        /// 执行查询,返回第一行,没有时返回null
+        /// </summary>
+        public static DataRow QueryRow(string sql, params MySqlParameter[] parms)
+        {
+            DataTable dt = Query(sql, parms).Tables[0];
+            return dt.Rows.Count > 0 ? dt.Rows[0] : null;
+        }
     }
 }
