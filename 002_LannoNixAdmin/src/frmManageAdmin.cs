@@ -86,21 +86,20 @@ namespace LannoNix.Admin
         {
             if (dgvAdmilList.SelectedRows.Count > 0)
             {
-                // SelectedCells[0] is taken as the hidden id cell of the selected row; with
-                // full-row selection every selected cell is in that row, and the id column must
-                // stay first in the query result.
-                if (dgvAdmilList.SelectedCells[0].Value != null)
+                // Cells[0] of the selected row is the hidden id cell; the id column must stay
+                // first in the query result.
+                if (dgvAdmilList.SelectedRows[0].Cells[0].Value != null)
                 {
-                    string adminId = dgvAdmilList.SelectedCells[0].Value.ToString();
+                    string adminId = dgvAdmilList.SelectedRows[0].Cells[0].Value.ToString();
 
 
-                    string adminName = dgvAdmilList.SelectedCells[2].Value.ToString();
+                    string adminName = dgvAdmilList.SelectedRows[0].Cells[2].Value.ToString();
 
 
                     // Column 5 holds the can-be-deleted flag; the direct bool cast needs a
                     // non-null boolean cell, and a false value routes to the protected-account
                     // message instead of the delete.
-                    bool breturn = (bool)dgvAdmilList.SelectedCells[5].Value;
+                    bool breturn = (bool)dgvAdmilList.SelectedRows[0].Cells[5].Value;
 
                     if (breturn)
                     {
@@ -168,11 +167,11 @@ namespace LannoNix.Admin
             {
                 // An empty id string is rejected here as well as null, so rows without an id never
                 // open the edit dialog.
-                if (dgvAdmilList.SelectedCells[0].Value != null && dgvAdmilList.SelectedCells[0].Value.ToString() != "")
+                if (dgvAdmilList.SelectedRows[0].Cells[0].Value != null && dgvAdmilList.SelectedRows[0].Cells[0].Value.ToString() != "")
                 {
-                    string adminId = dgvAdmilList.SelectedCells[0].Value.ToString();
+                    string adminId = dgvAdmilList.SelectedRows[0].Cells[0].Value.ToString();
 
-                    string adminUserName = dgvAdmilList.SelectedCells[1].Value.ToString();
+                    string adminUserName = dgvAdmilList.SelectedRows[0].Cells[1].Value.ToString();
 
                     frmModifyManager frmManager = new frmModifyManager();
                     frmManager.updater = AdminName;
