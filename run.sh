@@ -14,7 +14,7 @@ if [ "$1" = test ]; then
 fi
 if ! mariadb -e "USE lannonix" 2>/dev/null; then
     mariadb -e "CREATE DATABASE lannonix CHARACTER SET utf8mb4; CREATE USER IF NOT EXISTS lannonix@localhost IDENTIFIED BY 'lannonix'; GRANT ALL ON lannonix.* TO lannonix@localhost"
-    mariadb lannonix < 006_LannoNixMySQLDAL/LannoNix.sql
+    mariadb lannonix < LannoNix.MySQLDAL/LannoNix.sql
 fi
 dotnet build LannoNix.sln
 display=
@@ -22,5 +22,5 @@ display=
 if [ "$1" = test ]; then
     $display mono "${NUGET_PACKAGES:-$HOME/.nuget/packages}/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe" tests/LannoNix.Tests/bin/Debug/net48/LannoNix.Tests.dll
 else
-    $display mono 002_LannoNixAdmin/bin/Debug/net48/LannoNix.Admin.exe "${2:-admin}" "${3:-admin}"
+    $display mono LannoNix.Admin/bin/Debug/net48/LannoNix.Admin.exe "${2:-admin}" "${3:-admin}"
 fi
