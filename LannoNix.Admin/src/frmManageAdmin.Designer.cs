@@ -12,20 +12,20 @@ namespace LannoNix.Admin
         {
             System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle3 = new System.Windows.Forms.DataGridViewCellStyle();
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(frmManageAdmin));
-            this.dgvAdmilList = new DevComponents.DotNetBar.Controls.DataGridViewX();
+            this.dgvAdminList = new DevComponents.DotNetBar.Controls.DataGridViewX();
             this.panelEx1 = new DevComponents.DotNetBar.PanelEx();
             this.btnDeleteManager = new DevComponents.DotNetBar.ButtonX();
             this.btnModifyManager = new DevComponents.DotNetBar.ButtonX();
             this.btnAddManager = new DevComponents.DotNetBar.ButtonX();
             this.panel1 = new System.Windows.Forms.Panel();
-            ((System.ComponentModel.ISupportInitialize)(this.dgvAdmilList)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.dgvAdminList)).BeginInit();
             this.panelEx1.SuspendLayout();
             this.panel1.SuspendLayout();
             this.SuspendLayout();
             // 
-            // dgvAdmilList
+            // dgvAdminList
             // 
-            this.dgvAdmilList.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
+            this.dgvAdminList.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
             dataGridViewCellStyle3.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleLeft;
             dataGridViewCellStyle3.BackColor = System.Drawing.SystemColors.Window;
             dataGridViewCellStyle3.Font = new System.Drawing.Font("宋体", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
@@ -33,17 +33,17 @@ namespace LannoNix.Admin
             dataGridViewCellStyle3.SelectionBackColor = System.Drawing.SystemColors.Highlight;
             dataGridViewCellStyle3.SelectionForeColor = System.Drawing.SystemColors.ControlText;
             dataGridViewCellStyle3.WrapMode = System.Windows.Forms.DataGridViewTriState.False;
-            this.dgvAdmilList.DefaultCellStyle = dataGridViewCellStyle3;
-            this.dgvAdmilList.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.dgvAdmilList.GridColor = System.Drawing.Color.FromArgb(((int)(((byte)(208)))), ((int)(((byte)(215)))), ((int)(((byte)(229)))));
-            this.dgvAdmilList.Location = new System.Drawing.Point(0, 0);
-            this.dgvAdmilList.Name = "dgvAdmilList";
-            this.dgvAdmilList.ReadOnly = true;
-            this.dgvAdmilList.RowTemplate.Height = 23;
-            this.dgvAdmilList.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
-            this.dgvAdmilList.Size = new System.Drawing.Size(794, 540);
-            this.dgvAdmilList.TabIndex = 0;
-            this.dgvAdmilList.CellDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgvAdmilList_CellDoubleClick);
+            this.dgvAdminList.DefaultCellStyle = dataGridViewCellStyle3;
+            this.dgvAdminList.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.dgvAdminList.GridColor = System.Drawing.Color.FromArgb(((int)(((byte)(208)))), ((int)(((byte)(215)))), ((int)(((byte)(229)))));
+            this.dgvAdminList.Location = new System.Drawing.Point(0, 0);
+            this.dgvAdminList.Name = "dgvAdminList";
+            this.dgvAdminList.ReadOnly = true;
+            this.dgvAdminList.RowTemplate.Height = 23;
+            this.dgvAdminList.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
+            this.dgvAdminList.Size = new System.Drawing.Size(794, 540);
+            this.dgvAdminList.TabIndex = 0;
+            this.dgvAdminList.CellDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgvAdminList_CellDoubleClick);
             // 
             // panelEx1
             // 
@@ -102,7 +102,7 @@ namespace LannoNix.Admin
             // 
             // panel1
             // 
-            this.panel1.Controls.Add(this.dgvAdmilList);
+            this.panel1.Controls.Add(this.dgvAdminList);
             this.panel1.Dock = System.Windows.Forms.DockStyle.Fill;
             this.panel1.Location = new System.Drawing.Point(0, 35);
             this.panel1.Name = "panel1";
@@ -125,7 +125,7 @@ namespace LannoNix.Admin
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
             this.Text = "系统管理员管理";
             this.Load += new System.EventHandler(this.frmManageAdmin_Load);
-            ((System.ComponentModel.ISupportInitialize)(this.dgvAdmilList)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.dgvAdminList)).EndInit();
             this.panelEx1.ResumeLayout(false);
             this.panel1.ResumeLayout(false);
             this.ResumeLayout(false);
@@ -135,7 +135,7 @@ namespace LannoNix.Admin
         #endregion
 
         private System.ComponentModel.IContainer components = null;
-        private DevComponents.DotNetBar.Controls.DataGridViewX dgvAdmilList;
+        private DevComponents.DotNetBar.Controls.DataGridViewX dgvAdminList;
         private DevComponents.DotNetBar.PanelEx panelEx1;
         private DevComponents.DotNetBar.ButtonX btnModifyManager;
         private DevComponents.DotNetBar.ButtonX btnAddManager;

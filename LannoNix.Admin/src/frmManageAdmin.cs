@@ -36,18 +36,18 @@ namespace LannoNix.Admin
         /// </summary>
         private void GetAllAdminUser()
         {
-            DataSet dsAdmilList = AdminUser.GetAllAdminUser();
+            DataSet dsAdminList = AdminUser.GetAllAdminUser();
 
             // Binding through DefaultView lets the grid follow the table's view; each reload
             // replaces the source, so column formatting has to be applied again afterwards.
-            dgvAdmilList.DataSource = dsAdmilList.Tables[0].DefaultView;
+            dgvAdminList.DataSource = dsAdminList.Tables[0].DefaultView;
 
             //if not empty data
 
-            if (dsAdmilList.Tables[0].Rows.Count > 0)
+            if (dsAdminList.Tables[0].Rows.Count > 0)
             {
                 //Hide it.
-                dgvAdmilList.Columns[0].Visible = false;
+                dgvAdminList.Columns[0].Visible = false;
                 //The format datagrid column .
                 formatdgvAdminList();
             }
@@ -59,22 +59,22 @@ namespace LannoNix.Admin
         {
             // Indexes 1 to 7 assume the fixed column order returned by AdminUser.GetAllAdminUser;
             // reordering the query silently mislabels these headers.
-            dgvAdmilList.Columns[1].HeaderText = "管理员用户名";
-            dgvAdmilList.Columns[1].Width = 110;
-            dgvAdmilList.Columns[2].HeaderText = "管理员姓名";
-            dgvAdmilList.Columns[2].Width = 95;
-            dgvAdmilList.Columns[3].HeaderText = "是否有效";
-            dgvAdmilList.Columns[3].Width = 80;
+            dgvAdminList.Columns[1].HeaderText = "管理员用户名";
+            dgvAdminList.Columns[1].Width = 110;
+            dgvAdminList.Columns[2].HeaderText = "管理员姓名";
+            dgvAdminList.Columns[2].Width = 95;
+            dgvAdminList.Columns[3].HeaderText = "是否有效";
+            dgvAdminList.Columns[3].Width = 80;
 
 
-            dgvAdmilList.Columns[4].HeaderText = "超级管理员";
-            dgvAdmilList.Columns[4].Width = 80;
-            dgvAdmilList.Columns[5].HeaderText = "可以被删除";
-            dgvAdmilList.Columns[5].Width = 85;
-            dgvAdmilList.Columns[6].HeaderText = "更新者";
-            dgvAdmilList.Columns[6].Width = 70;
-            dgvAdmilList.Columns[7].HeaderText = "最近更新时间";
-            dgvAdmilList.Columns[7].Width = 105;
+            dgvAdminList.Columns[4].HeaderText = "超级管理员";
+            dgvAdminList.Columns[4].Width = 80;
+            dgvAdminList.Columns[5].HeaderText = "可以被删除";
+            dgvAdminList.Columns[5].Width = 85;
+            dgvAdminList.Columns[6].HeaderText = "更新者";
+            dgvAdminList.Columns[6].Width = 70;
+            dgvAdminList.Columns[7].HeaderText = "最近更新时间";
+            dgvAdminList.Columns[7].Width = 105;
         }
 
         #endregion
@@ -84,24 +84,24 @@ namespace LannoNix.Admin
         //Delete admins
         private void btnDeleteManager_Click(object sender, EventArgs e)
         {
-            if (dgvAdmilList.SelectedRows.Count > 0)
+            if (dgvAdminList.SelectedRows.Count > 0)
             {
                 // Cells[0] of the selected row is the hidden id cell; the id column must stay
                 // first in the query result.
-                if (dgvAdmilList.SelectedRows[0].Cells[0].Value != null)
+                if (dgvAdminList.SelectedRows[0].Cells[0].Value != null)
                 {
-                    string adminId = dgvAdmilList.SelectedRows[0].Cells[0].Value.ToString();
+                    string adminId = dgvAdminList.SelectedRows[0].Cells[0].Value.ToString();
 
 
-                    string adminName = dgvAdmilList.SelectedRows[0].Cells[2].Value.ToString();
+                    string adminName = dgvAdminList.SelectedRows[0].Cells[2].Value.ToString();
 
 
                     // Column 5 holds the can-be-deleted flag; the direct bool cast needs a
                     // non-null boolean cell, and a false value routes to the protected-account
                     // message instead of the delete.
-                    bool breturn = (bool)dgvAdmilList.SelectedRows[0].Cells[5].Value;
+                    bool canDelete = (bool)dgvAdminList.SelectedRows[0].Cells[5].Value;
 
-                    if (breturn)
+                    if (canDelete)
                     {
                         if (MessageBoxEx.Show("确认删除管理员[" + adminName + "],删除后不可恢复",
                                               "删除提示",
@@ -163,15 +163,15 @@ namespace LannoNix.Admin
 
         private void ModifyManager()
         {
-            if (dgvAdmilList.SelectedRows.Count > 0)
+            if (dgvAdminList.SelectedRows.Count > 0)
             {
                 // An empty id string is rejected here as well as null, so rows without an id never
                 // open the edit dialog.
-                if (dgvAdmilList.SelectedRows[0].Cells[0].Value != null && dgvAdmilList.SelectedRows[0].Cells[0].Value.ToString() != "")
+                if (dgvAdminList.SelectedRows[0].Cells[0].Value != null && dgvAdminList.SelectedRows[0].Cells[0].Value.ToString() != "")
                 {
-                    string adminId = dgvAdmilList.SelectedRows[0].Cells[0].Value.ToString();
+                    string adminId = dgvAdminList.SelectedRows[0].Cells[0].Value.ToString();
 
-                    string adminUserName = dgvAdmilList.SelectedRows[0].Cells[1].Value.ToString();
+                    string adminUserName = dgvAdminList.SelectedRows[0].Cells[1].Value.ToString();
 
                     frmModifyManager frmManager = new frmModifyManager();
                     frmManager.updater = AdminName;
@@ -191,7 +191,7 @@ namespace LannoNix.Admin
         /// Double-clicking any cell, including a header, reuses the edit path, which acts on the
         /// current selection rather than the clicked cell.
         /// </summary>
-        private void dgvAdmilList_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
+        private void dgvAdminList_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
         {
             ModifyManager();
 

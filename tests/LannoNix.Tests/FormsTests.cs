@@ -20,7 +20,7 @@ namespace LannoNix.Tests
             using (frmManageAdmin frm = new frmManageAdmin())
             {
                 frm.Show();
-                DataGridView grid = Find<DataGridView>(frm, "dgvAdmilList");
+                DataGridView grid = Find<DataGridView>(frm, "dgvAdminList");
                 Assert.False(grid.Columns[0].Visible);
                 Assert.Equal(new[] { "管理员用户名", "管理员姓名", "是否有效", "超级管理员", "可以被删除", "更新者", "最近更新时间" },
                     grid.Columns.Cast<DataGridViewColumn>().Skip(1).Select(c => c.HeaderText));
