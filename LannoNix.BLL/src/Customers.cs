@@ -44,11 +44,11 @@ namespace LannoNix.BLL
         /// <summary>
         /// 方法功能:根据购物金额查询对应的积分比率
         /// </summary>
-        public static double GetGoodsPointbyMoney(double money2)
+        public static double GetGoodsPointbyMoney(double money)
         {
             // Returns the rate, not a point total, so the caller still has to apply it to the
             // amount spent.
-            return dal.GetGoodsPointbyMoney(money2);
+            return dal.GetGoodsPointbyMoney(money);
         }
 
         /// <summary>

@@ -12,7 +12,7 @@ namespace LannoNix.IDal
 
         DataSet QueryCustomer(string condition);
 
-        double GetGoodsPointbyMoney(double money2);
+        double GetGoodsPointbyMoney(double money);
 
         int AddPurchaseLog(PurchaseLogInfo purchaseloginfo);
 

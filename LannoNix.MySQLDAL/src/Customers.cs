@@ -30,10 +30,10 @@ namespace LannoNix.MySQLDAL
         /// <summary>
         /// 根据购物金额查询对应的积分比率,没有对应的比率时为0
         /// </summary>
-        public double GetGoodsPointbyMoney(double money2)
+        public double GetGoodsPointbyMoney(double money)
         {
             DataRow row = SqlHelper.QueryRow("SELECT point FROM goodspoint WHERE beginmoney <= @money AND endmoney > @money",
-                new MySqlParameter("@money", money2));
+                new MySqlParameter("@money", money));
             return row == null ? 0 : (double)row[0];
         }
 
