@@ -8,10 +8,10 @@ namespace LannoNix.DalFactory
     public class DataAccess
     {
         /// <summary>
-        /// The static initializer runs once per process; a missing "DAL" key makes ToString throw
+        /// The static initializer runs once per process; a missing "DAL" key makes Trim throw
         /// here, failing the type's first use.
         /// </summary>
-        private static readonly string path = ConfigurationManager.AppSettings["DAL"].ToString().Trim();
+        private static readonly string path = ConfigurationManager.AppSettings["DAL"].Trim();
         /// <summary>
         /// IAdminUser接口
         /// </summary>
@@ -19,10 +19,10 @@ namespace LannoNix.DalFactory
         {
             try
             {
-                string ClassNamespace = path + ".AdminUser";
+                string className = path + ".AdminUser";
                 // Assembly name and class namespace must match, since both come from path;
                 // CreateInstance returns null when the class is absent, so the cast yields null.
-                return (LannoNix.IDal.IAdminUser)Assembly.Load(path).CreateInstance(ClassNamespace);
+                return (LannoNix.IDal.IAdminUser)Assembly.Load(path).CreateInstance(className);
             }
             catch (Exception e)
             {
@@ -38,8 +38,8 @@ namespace LannoNix.DalFactory
         {
             try
             {
-                string ClassNamespace = path + ".Customers";
-                return (LannoNix.IDal.ICustomers)Assembly.Load(path).CreateInstance(ClassNamespace);
+                string className = path + ".Customers";
+                return (LannoNix.IDal.ICustomers)Assembly.Load(path).CreateInstance(className);
             }
             catch (Exception e)
             {
