@@ -19,11 +19,7 @@ namespace LannoNix.Model
         private double _point;
         private string _currency;
         private string _updater;
-        /// <summary>
-        /// This field lacks the underscore prefix the others use; the Addtime property below is its
-        /// only accessor.
-        /// </summary>
-        private DateTime addtime;
+        private DateTime _addtime;
 
         /// <summary>
         /// 
@@ -97,8 +93,8 @@ namespace LannoNix.Model
 
         public DateTime Addtime
         {
-            set { addtime = value; }
-            get { return addtime; }
+            set { _addtime = value; }
+            get { return _addtime; }
         }
     }
 }
